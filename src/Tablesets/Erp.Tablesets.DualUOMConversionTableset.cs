@@ -5,12 +5,6 @@ using System.Collections.Generic;
 
 using System.Runtime.Serialization;
 using Ice;
-using Ice.Lib;
-using Ice.Lib.Framework;
-using Ice.Lib.ExtendedProps;
-using Ice.Lib.Customization;
-using Ice.Assemblies;
-using Ice.Tablesets;
 
 
 
@@ -555,5 +549,15 @@ namespace Erp.Tablesets
         {
             return this.Company.ToString() + ", " + UniqueKey.ToString();
         }
+    }
+
+    /// <summary>
+    /// The tableset of DualUOMConversion: its one table, DualUOMConversion, as it travels to and from the service.
+    ///</summary>
+    [DataContract]
+    public class DualUOMConversionTableset : Ice.IceTableset
+    {
+        [DataMember()]
+        public List<DualUOMConversionRow> DualUOMConversion { get; set; } = new List<DualUOMConversionRow>();
     }
 }
