@@ -111,42 +111,36 @@ public class ServiceCallTests : IDisposable
     [Fact]
     public void TracedCallWritesItsNameParametersAndReturnedDataAndStillWorks()
     {
+        string trace = Traced(() => this.impl.GetPartInfo("ROPE-8", this.ds));
+
+        Assert.Equal("Nylon rope 8 mm", this.Row["PartDescription"]);
+        Assert.Contains("GetPartInfo", trace);
+        Assert.Contains("partNum = ROPE-8", trace);
+        Assert.Contains("<PartDescription>Nylon rope 8 mm</PartDescription>", trace);
+    }
+
+    /// <summary>Runs the action with call tracing on, returned data included, and gives back what it traced.</summary>
+    private static string Traced(Action action)
+    {
         var writer = new StringWriter();
         var listener = new TextWriterTraceListener(writer);
         Trace.Listeners.Add(listener);
         DataTracer.TraceVerbose = DataTracer.ReturnDataVerbose = true;
         try
         {
-            this.impl.GetPartInfo("ROPE-8", this.ds);
+            action();
         }
         finally
         {
             DataTracer.TraceVerbose = DataTracer.ReturnDataVerbose = false;
             Trace.Listeners.Remove(listener);
         }
-
-        Assert.Equal("Nylon rope 8 mm", this.Row["PartDescription"]);
-        Assert.Contains("GetPartInfo", writer.ToString());
-        Assert.Contains("partNum = ROPE-8", writer.ToString());
-        Assert.Contains("<PartDescription>Nylon rope 8 mm</PartDescription>", writer.ToString());
+        return writer.ToString();
     }
 
     /// <summary>Counts the attempts of a call by the trace that each attempt writes.</summary>
     private static int CountCalls(string methodName, Action action)
     {
-        var writer = new StringWriter();
-        var listener = new TextWriterTraceListener(writer);
-        Trace.Listeners.Add(listener);
-        DataTracer.TraceVerbose = true;
-        try
-        {
-            action();
-        }
-        finally
-        {
-            DataTracer.TraceVerbose = false;
-            Trace.Listeners.Remove(listener);
-        }
-        return writer.ToString().Split(new[] { methodName + " : " }, StringSplitOptions.None).Length - 1;
+        return Traced(action).Split(new[] { methodName + " : " }, StringSplitOptions.None).Length - 1;
     }
 }
