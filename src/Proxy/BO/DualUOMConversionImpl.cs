@@ -37,13 +37,13 @@ namespace Erp.Proxy.BO
             base.HandleContractInitCall(true);
             if ((Ice.Diagnostics.DataTracer.TraceVerbose == true))
             {
-                base.AddTraceParam("partNum", "System.String", "", ((object)(partNum)));
+                base.AddTraceParam("partNum", "System.String", "", partNum);
                 base.AddTraceParam("ds", "Erp.BO.DualUOMConversionDataSet", "ref", ((((int)(Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level)) 
                                 >= ((int)(3))) 
                                 ? ds.Copy() : ds.Clone()));
             }
             Erp.Tablesets.DualUOMConversionTableset ds_ = new Erp.Tablesets.DualUOMConversionTableset();
-            Ice.DatasetAdapter.Copy(((DataSet)(ds)), ((Ice.IceTableset)(ds_)), true);
+            Ice.DatasetAdapter.Copy(ds, ds_, true);
             base.RetryCount = base.OperationRetryCount;
             while (true)
             {
@@ -52,14 +52,14 @@ namespace Erp.Proxy.BO
                     base.HandleContractBeforeCall().GetPartInfo(partNum, ref ds_);
                     if ((base.HandleContractAfterCall(true) == true))
                     {
-                        if ((((Erp.Tablesets.DualUOMConversionTableset)(ds_)) != null))
+                        if ((ds_ != null))
                         {
-                            Ice.DatasetAdapter.Copy(((Ice.IceTableset)(ds_)), ((DataSet)(ds)));
+                            Ice.DatasetAdapter.Copy(ds_, ds);
                         }
                         if (((Ice.Diagnostics.DataTracer.TraceVerbose == true) 
                                     && (Ice.Diagnostics.DataTracer.ReturnDataVerbose == true)))
                         {
-                            base.AddTraceReturnValue("ds", "Erp.Tablesets.DualUOMConversionTableset", "out", ((object)(ds.Copy())));
+                            base.AddTraceReturnValue("ds", "Erp.Tablesets.DualUOMConversionTableset", "out", ds.Copy());
                         }
                     }
                     break;
@@ -90,7 +90,7 @@ namespace Erp.Proxy.BO
                                 ? ds.Copy() : ds.Clone()));
             }
             Erp.Tablesets.DualUOMConversionTableset ds_ = new Erp.Tablesets.DualUOMConversionTableset();
-            Ice.DatasetAdapter.Copy(((DataSet)(ds)), ((Ice.IceTableset)(ds_)), true);
+            Ice.DatasetAdapter.Copy(ds, ds_, true);
             base.RetryCount = base.OperationRetryCount;
             while (true)
             {
@@ -99,14 +99,14 @@ namespace Erp.Proxy.BO
                     base.HandleContractBeforeCall().PerformDualUOMConversion(ref ds_);
                     if ((base.HandleContractAfterCall(true) == true))
                     {
-                        if ((((Erp.Tablesets.DualUOMConversionTableset)(ds_)) != null))
+                        if ((ds_ != null))
                         {
-                            Ice.DatasetAdapter.Copy(((Ice.IceTableset)(ds_)), ((DataSet)(ds)));
+                            Ice.DatasetAdapter.Copy(ds_, ds);
                         }
                         if (((Ice.Diagnostics.DataTracer.TraceVerbose == true) 
                                     && (Ice.Diagnostics.DataTracer.ReturnDataVerbose == true)))
                         {
-                            base.AddTraceReturnValue("ds", "Erp.Tablesets.DualUOMConversionTableset", "out", ((object)(ds.Copy())));
+                            base.AddTraceReturnValue("ds", "Erp.Tablesets.DualUOMConversionTableset", "out", ds.Copy());
                         }
                     }
                     break;
@@ -137,7 +137,7 @@ namespace Erp.Proxy.BO
                                 ? ds.Copy() : ds.Clone()));
             }
             Erp.Tablesets.DualUOMConversionTableset ds_ = new Erp.Tablesets.DualUOMConversionTableset();
-            Ice.DatasetAdapter.Copy(((DataSet)(ds)), ((Ice.IceTableset)(ds_)), true);
+            Ice.DatasetAdapter.Copy(ds, ds_, true);
             base.RetryCount = base.OperationRetryCount;
             while (true)
             {
@@ -146,14 +146,14 @@ namespace Erp.Proxy.BO
                     base.HandleContractBeforeCall().PerformDualSwitch(ref ds_);
                     if ((base.HandleContractAfterCall(true) == true))
                     {
-                        if ((((Erp.Tablesets.DualUOMConversionTableset)(ds_)) != null))
+                        if ((ds_ != null))
                         {
-                            Ice.DatasetAdapter.Copy(((Ice.IceTableset)(ds_)), ((DataSet)(ds)));
+                            Ice.DatasetAdapter.Copy(ds_, ds);
                         }
                         if (((Ice.Diagnostics.DataTracer.TraceVerbose == true) 
                                     && (Ice.Diagnostics.DataTracer.ReturnDataVerbose == true)))
                         {
-                            base.AddTraceReturnValue("ds", "Erp.Tablesets.DualUOMConversionTableset", "out", ((object)(ds.Copy())));
+                            base.AddTraceReturnValue("ds", "Erp.Tablesets.DualUOMConversionTableset", "out", ds.Copy());
                         }
                     }
                     break;
