@@ -38,8 +38,8 @@ namespace Erp.Proxy.BO
             if ((Ice.Diagnostics.DataTracer.TraceVerbose == true))
             {
                 base.AddTraceParam("partNum", "System.String", "", partNum);
-                base.AddTraceParam("ds", "Erp.BO.DualUOMConversionDataSet", "ref", ((((int)(Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level)) 
-                                >= ((int)(3))) 
+                base.AddTraceParam("ds", "Erp.BO.DualUOMConversionDataSet", "ref", ((Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level 
+                                >= System.Diagnostics.TraceLevel.Info) 
                                 ? ds.Copy() : ds.Clone()));
             }
             Erp.Tablesets.DualUOMConversionTableset ds_ = new Erp.Tablesets.DualUOMConversionTableset();
@@ -85,8 +85,8 @@ namespace Erp.Proxy.BO
             base.HandleContractInitCall(true);
             if ((Ice.Diagnostics.DataTracer.TraceVerbose == true))
             {
-                base.AddTraceParam("ds", "Erp.BO.DualUOMConversionDataSet", "ref", ((((int)(Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level)) 
-                                >= ((int)(3))) 
+                base.AddTraceParam("ds", "Erp.BO.DualUOMConversionDataSet", "ref", ((Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level 
+                                >= System.Diagnostics.TraceLevel.Info) 
                                 ? ds.Copy() : ds.Clone()));
             }
             Erp.Tablesets.DualUOMConversionTableset ds_ = new Erp.Tablesets.DualUOMConversionTableset();
@@ -132,8 +132,8 @@ namespace Erp.Proxy.BO
             base.HandleContractInitCall(true);
             if ((Ice.Diagnostics.DataTracer.TraceVerbose == true))
             {
-                base.AddTraceParam("ds", "Erp.BO.DualUOMConversionDataSet", "ref", ((((int)(Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level)) 
-                                >= ((int)(3))) 
+                base.AddTraceParam("ds", "Erp.BO.DualUOMConversionDataSet", "ref", ((Ice.Diagnostics.DataTracer.TraceDataSetsSwitch.Level 
+                                >= System.Diagnostics.TraceLevel.Info) 
                                 ? ds.Copy() : ds.Clone()));
             }
             Erp.Tablesets.DualUOMConversionTableset ds_ = new Erp.Tablesets.DualUOMConversionTableset();
